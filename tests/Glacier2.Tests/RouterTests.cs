@@ -160,10 +160,32 @@ namespace Glacier2.Tests
             SessionManagerPrx local = SessionManagerPrxHelper.uncheckedCast(peers.Collocated(manager, "manager"));
             Assert.Equal("no sessions today", Assert.Throws<CannotCreateSessionException>(() => local.create("refused", null)).reason);
             SessionPrx localSession = SessionPrxHelper.checkedCast(local.create("dave", null));
+            localSession.destroy();
+            Assert.True(manager.session.destroyed);
+
+            SessionPrx remoteSession = remote.create("erin", null);
             var done = new TaskCompletionSource<bool>();
-            localSession.begin_destroy().whenCompleted(() => done.SetResult(true), ex => done.SetException(ex));
+            remoteSession.begin_destroy().whenCompleted(() => done.SetResult(true), ex => done.SetException(ex));
             Assert.True(await done.Task);
             Assert.True(manager.session.destroyed);
+        }
+
+        [Fact]
+        public void ControlObjectsCalledInTheRoutersOwnCommunicator()
+        {
+            router.createSession("alice", "secret");
+            SessionControlPrx control = SessionControlPrxHelper.uncheckedCast(Peers.In(peers.router, manager.control));
+            StringSetPrx categories = control.categories();
+            categories.add(new[] { "a", "b" });
+            categories.remove(new[] { "b" });
+            Assert.Equal(new[] { "a" }, categories.get());
+            Assert.Equal(new[] { "a" }, manager.control.categories().get());
+            Assert.NotNull(control.identities());
+            Assert.Empty(control.adapterIds().get());
+            Assert.Equal(30, control.getSessionTimeout());
+            control.destroy();
+            Assert.True(manager.session.destroyed);
+            Assert.Throws<Ice.ObjectNotExistException>(() => categories.get());
         }
     }
 }
