@@ -138,10 +138,6 @@ namespace Ice
 
     public interface AsyncResult
     {
-        bool isCompleted();
-
-        void waitForCompleted();
-
         object getCookie();
     }
 

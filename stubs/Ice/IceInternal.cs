@@ -500,10 +500,6 @@ namespace IceInternal
             cookie_ = cookie;
         }
 
-        public bool isCompleted() => done_.IsSet;
-
-        public void waitForCompleted() => done_.Wait();
-
         public object getCookie() => cookie_;
 
         public void whenCompletedWithAsyncCallback(Ice.AsyncCallback cb) => whenDone__(() => cb(this));
