@@ -485,7 +485,8 @@ namespace Ice
                         con.start__();
                     }
                 }
-                catch(System.Exception ex) when(ex is SocketException || ex is System.ObjectDisposedException)
+                catch(System.Exception ex) when(ex is SocketException || ex is System.ObjectDisposedException ||
+                                                ex is System.InvalidOperationException)
                 {
                 }
             }) { IsBackground = true }.Start();

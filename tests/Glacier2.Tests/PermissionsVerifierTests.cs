@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -130,6 +131,18 @@ namespace Glacier2.Tests
         {
             SSLPermissionsVerifierPrx wrong = SSLPermissionsVerifierPrxHelper.uncheckedCast(peers.client.stringToProxy(verifier.ToString()));
             Assert.Equal("authorize", Assert.Throws<Ice.OperationNotExistException>(() => wrong.authorize(null, out string r)).operation);
+        }
+
+        // The listener stopped before the adapter's accept thread reaches it, as when a communicator is destroyed right after activation.
+        [Fact]
+        public void ListenerStoppedBeforeTheAcceptThreadRunsLeavesTheProcessRunning()
+        {
+            Ice.Communicator communicator = Ice.Util.initialize();
+            Ice.ObjectAdapter adapter = communicator.createObjectAdapterWithEndpoints("Server", "tcp -h 127.0.0.1 -p 0");
+            communicator.destroy();
+            adapter.activate();
+            Thread.Sleep(100);
+            Assert.True(verifier.checkPermissions("alice", "secret", out string reason));
         }
     }
 }
