@@ -211,9 +211,11 @@ namespace IceInternal
 
         internal Reference withFacet(string f) => new Reference(communicator, identity, f, host, port);
 
+        // Identity and facet are escaped, so that a space, colon or slash in them reads back as written.
         public override string ToString() =>
-            (identity.category.Length == 0 ? "" : identity.category + "/") + identity.name +
-            (facet.Length == 0 ? "" : " -f " + facet) + ":tcp -h " + host + " -p " + port;
+            (identity.category.Length == 0 ? "" : System.Uri.EscapeDataString(identity.category) + "/") +
+            System.Uri.EscapeDataString(identity.name) + (facet.Length == 0 ? "" : " -f " + System.Uri.EscapeDataString(facet)) +
+            ":tcp -h " + host + " -p " + port;
 
         // "tcp -h HOST -p PORT"
         internal static (string, int) endpoint(string s)
@@ -226,10 +228,10 @@ namespace IceInternal
         {
             int colon = s.IndexOf(':');
             string[] t = s.Substring(0, colon).Split(' ', System.StringSplitOptions.RemoveEmptyEntries);
-            string[] id = t[0].Split('/', 2);
+            string[] id = t[0].Split('/', 2).Select(System.Uri.UnescapeDataString).ToArray();
             (string host, int port) = endpoint(s.Substring(colon + 1));
             return new Reference(communicator, id.Length == 1 ? new Ice.Identity(id[0], "") : new Ice.Identity(id[1], id[0]),
-                                 t.Length > 2 && t[1] == "-f" ? t[2] : "", host, port);
+                                 t.Length > 2 && t[1] == "-f" ? System.Uri.UnescapeDataString(t[2]) : "", host, port);
         }
     }
 

@@ -64,6 +64,15 @@ namespace Glacier2.Tests
         }
 
         [Fact]
+        public void UserIdWithASpaceKeepsItsSessionIdentity()
+        {
+            SessionPrx session = router.createSession("john smith", "secret");
+            Assert.Equal(new Ice.Identity("john smith", "session"), session.ice_getIdentity());
+            router.destroySession();
+            Assert.True(manager.session.destroyed);
+        }
+
+        [Fact]
         public void RefusalsReachTheClientWithTheirReasons()
         {
             Assert.Equal("wrong password", Assert.Throws<PermissionDeniedException>(() => router.createSession("alice", "guess")).reason);
