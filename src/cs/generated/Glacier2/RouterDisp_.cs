@@ -193,7 +193,7 @@ namespace Glacier2
             }
             catch(Glacier2.SessionNotExistException ex__)
             {
-                inS__.writeUserException__(ex__, Ice.FormatType.SlicedFormat);
+                inS__.writeUserException__(ex__, Ice.FormatType.DefaultFormat);
                 return Ice.DispatchStatus.DispatchUserException;
             }
         }
@@ -232,7 +232,7 @@ namespace Glacier2
             }
             catch(Glacier2.SessionNotExistException ex__)
             {
-                inS__.writeUserException__(ex__, Ice.FormatType.SlicedFormat);
+                inS__.writeUserException__(ex__, Ice.FormatType.DefaultFormat);
                 return Ice.DispatchStatus.DispatchUserException;
             }
         }
