@@ -28,7 +28,7 @@ namespace Glacier2
             {
                 context__ = emptyContext_;
             }
-            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get((Ice.ObjectPrx)this, __checkPermissions_name, context__);
+            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get(this, __checkPermissions_name, context__);
             int cnt__ = 0;
             try
             {
@@ -335,7 +335,7 @@ namespace Glacier2
             {
                 context__ = emptyContext_;
             }
-            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get((Ice.ObjectPrx)this, __authorize_name, context__);
+            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get(this, __authorize_name, context__);
             int cnt__ = 0;
             try
             {

@@ -354,7 +354,7 @@ namespace Glacier2
                         checkTwowayOnly__(__addProxies_name);
                         delBase__ = getDelegate__(false);
                         RouterDel_ del__ = (RouterDel_)delBase__;
-                        return ((Ice.RouterDel_)del__).addProxies(proxies, context__, observer__);
+                        return del__.addProxies(proxies, context__, observer__);
                     }
                     catch(IceInternal.LocalExceptionWrapper ex__)
                     {
@@ -404,7 +404,7 @@ namespace Glacier2
                     {
                         delBase__ = getDelegate__(false);
                         RouterDel_ del__ = (RouterDel_)delBase__;
-                        ((Ice.RouterDel_)del__).addProxy(proxy, context__, observer__);
+                        del__.addProxy(proxy, context__, observer__);
                         return;
                     }
                     catch(IceInternal.LocalExceptionWrapper ex__)
@@ -456,7 +456,7 @@ namespace Glacier2
                         checkTwowayOnly__(__getClientProxy_name);
                         delBase__ = getDelegate__(false);
                         RouterDel_ del__ = (RouterDel_)delBase__;
-                        return ((Ice.RouterDel_)del__).getClientProxy(context__, observer__);
+                        return del__.getClientProxy(context__, observer__);
                     }
                     catch(IceInternal.LocalExceptionWrapper ex__)
                     {
@@ -507,7 +507,7 @@ namespace Glacier2
                         checkTwowayOnly__(__getServerProxy_name);
                         delBase__ = getDelegate__(false);
                         RouterDel_ del__ = (RouterDel_)delBase__;
-                        return ((Ice.RouterDel_)del__).getServerProxy(context__, observer__);
+                        return del__.getServerProxy(context__, observer__);
                     }
                     catch(IceInternal.LocalExceptionWrapper ex__)
                     {

@@ -33,7 +33,7 @@ namespace Glacier2
             {
                 context__ = emptyContext_;
             }
-            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get((Ice.ObjectPrx)this, __create_name, context__);
+            Ice.Instrumentation.InvocationObserver observer__ = IceInternal.ObserverHelper.get(this, __create_name, context__);
             int cnt__ = 0;
             try
             {
