@@ -442,8 +442,7 @@ namespace Glacier2
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.SlicedFormat);
                 if(info == null)
                 {
-                    global::Glacier2.SSLInfo tmp__4 = new global::Glacier2.SSLInfo();
-                    tmp__4.write__(os__);
+                    new global::Glacier2.SSLInfo().write__(os__);
                 }
                 else
                 {
@@ -700,8 +699,7 @@ namespace Glacier2
                     IceInternal.BasicStream os__ = outS__.startWriteParams(Ice.FormatType.SlicedFormat);
                     if(info == null)
                     {
-                        global::Glacier2.SSLInfo tmp__3 = new global::Glacier2.SSLInfo();
-                        tmp__3.write__(os__);
+                        new global::Glacier2.SSLInfo().write__(os__);
                     }
                     else
                     {
